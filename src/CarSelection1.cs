@@ -310,9 +310,7 @@ public class CarSelection1 : MonoBehaviour {
             if (GUI.Button(new Rect(Screen.width / 4 + Screen.width / 6 + Screen.width / 24 + Screen.width / 5 + Screen.width / 12, orgy, objsizex, objsizey), violet, GUIStyle.none))
             {
                 car4.GetComponent<Renderer>().material = car4violet;
-                // Violet stores the same index, 5, as yellow, so after the scene change the two
-                // cannot be told apart by car4color.
-                car4color = 5;
+                car4color = 6;
             }
         }
         #endregion

@@ -32,11 +32,6 @@ namespace UnityEngine
         {
             return gameObject.GetComponent<T>();
         }
-
-        public void SendMessage(string methodName, object value = null)
-        {
-            gameObject.SendMessage(methodName, value);
-        }
     }
 
     public class MonoBehaviour : Component

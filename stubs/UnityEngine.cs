@@ -375,8 +375,8 @@ namespace UnityEngine
             Console.WriteLine("quit");
         }
 
-        /// <summary>Engine side: one frame. Each behaviour of an active object runs Start once, then Update, then OnGUI; a level
-        /// asked for is switched to at the end.</summary>
+        /// <summary>Engine side: one frame. Each behaviour of an active object runs Start once, then
+        /// Update, then OnGUI; a level asked for is switched to at the end.</summary>
         public static void Frame()
         {
             GUI.drawn.Clear();

@@ -148,16 +148,10 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        Material shown;
-
+        /// <summary>The scripts only set it; the change is printed.</summary>
         public Material material
         {
-            get { return shown; }
-            set
-            {
-                shown = value;
-                Console.WriteLine(gameObject.name + " material " + value.name);
-            }
+            set { Console.WriteLine(gameObject.name + " material " + value.name); }
         }
     }
 

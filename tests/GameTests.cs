@@ -4,8 +4,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job. Each opens the main menu through the start's own levels and plays typed
-/// commands, as a player would; the engine is shared, so these tests run one at a time.
+/// One test for each part of the game. Each opens the main menu through the start's own levels
+/// and plays typed commands, as a player would; the engine is shared, so these tests run one at a
+/// time.
 /// </summary>
 public class GameTests
 {
